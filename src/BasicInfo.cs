@@ -1371,7 +1371,7 @@ namespace evrito
             // 
             // btnDelete
             // 
-            this.btnDelete.Location = new System.Drawing.Point(179, 570);
+            this.btnDelete.Location = new System.Drawing.Point(427, 570);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(75, 23);
             this.btnDelete.TabIndex = 103;
