@@ -35,10 +35,28 @@ namespace evrito
             tabPage1 = new System.Windows.Forms.TabPage();
             basicInfo = new BasicInfo();
             tabPage2 = new System.Windows.Forms.TabPage();
+            assetsDGV = new System.Windows.Forms.DataGridView();
+            columnSort = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            columnItem = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            columnDetail = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            columnValueNow = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            columnDebt = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            columnAssets = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            columnMemo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            panelAssets = new System.Windows.Forms.Panel();
+            comSort = new System.Windows.Forms.ComboBox();
+            comItem = new System.Windows.Forms.ComboBox();
+            comDetail = new System.Windows.Forms.ComboBox();
+            btnAddAsset = new System.Windows.Forms.Button();
+            btnModifyAsset = new System.Windows.Forms.Button();
+            lblTotal = new System.Windows.Forms.Label();
             statusStrip1 = new System.Windows.Forms.StatusStrip();
             statusLabel = new System.Windows.Forms.ToolStripStatusLabel();
             tabControl1.SuspendLayout();
             tabPage1.SuspendLayout();
+            tabPage2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)assetsDGV).BeginInit();
+            panelAssets.SuspendLayout();
             statusStrip1.SuspendLayout();
             SuspendLayout();
             // 
@@ -84,12 +102,140 @@ namespace evrito
             // 
             // tabPage2
             // 
+            tabPage2.Controls.Add(assetsDGV);
+            tabPage2.Controls.Add(panelAssets);
             tabPage2.Location = new System.Drawing.Point(4, 22);
             tabPage2.Name = "tabPage2";
             tabPage2.Size = new System.Drawing.Size(796, 608);
             tabPage2.TabIndex = 1;
             tabPage2.Text = "资产";
             tabPage2.UseVisualStyleBackColor = true;
+            // 
+            // assetsDGV
+            // 
+            assetsDGV.AllowUserToAddRows = false;
+            assetsDGV.AllowUserToDeleteRows = false;
+            assetsDGV.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            assetsDGV.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { columnSort, columnItem, columnDetail, columnValueNow, columnDebt, columnAssets, columnMemo });
+            assetsDGV.Dock = System.Windows.Forms.DockStyle.Fill;
+            assetsDGV.Location = new System.Drawing.Point(0, 0);
+            assetsDGV.MultiSelect = false;
+            assetsDGV.Name = "assetsDGV";
+            assetsDGV.ReadOnly = true;
+            assetsDGV.RowHeadersVisible = false;
+            assetsDGV.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            assetsDGV.Size = new System.Drawing.Size(796, 568);
+            assetsDGV.TabIndex = 0;
+            // 
+            // columnSort
+            // 
+            columnSort.DataPropertyName = "sortidText";
+            columnSort.HeaderText = "类别";
+            columnSort.Name = "columnSort";
+            // 
+            // columnItem
+            // 
+            columnItem.DataPropertyName = "itemidText";
+            columnItem.HeaderText = "项目";
+            columnItem.Name = "columnItem";
+            // 
+            // columnDetail
+            // 
+            columnDetail.DataPropertyName = "detailidText";
+            columnDetail.HeaderText = "明细";
+            columnDetail.Name = "columnDetail";
+            // 
+            // columnValueNow
+            // 
+            columnValueNow.DataPropertyName = "valuenowText";
+            columnValueNow.HeaderText = "资产现值";
+            columnValueNow.Name = "columnValueNow";
+            // 
+            // columnDebt
+            // 
+            columnDebt.DataPropertyName = "debtText";
+            columnDebt.HeaderText = "资产负债";
+            columnDebt.Name = "columnDebt";
+            // 
+            // columnAssets
+            // 
+            columnAssets.DataPropertyName = "assetsText";
+            columnAssets.HeaderText = "净资产";
+            columnAssets.Name = "columnAssets";
+            // 
+            // columnMemo
+            // 
+            columnMemo.DataPropertyName = "memo";
+            columnMemo.HeaderText = "备注";
+            columnMemo.Name = "columnMemo";
+            // 
+            // panelAssets
+            // 
+            panelAssets.Controls.Add(comSort);
+            panelAssets.Controls.Add(comItem);
+            panelAssets.Controls.Add(comDetail);
+            panelAssets.Controls.Add(btnAddAsset);
+            panelAssets.Controls.Add(btnModifyAsset);
+            panelAssets.Controls.Add(lblTotal);
+            panelAssets.Dock = System.Windows.Forms.DockStyle.Bottom;
+            panelAssets.Location = new System.Drawing.Point(0, 568);
+            panelAssets.Name = "panelAssets";
+            panelAssets.Size = new System.Drawing.Size(796, 40);
+            panelAssets.TabIndex = 1;
+            // 
+            // comSort
+            // 
+            comSort.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            comSort.Location = new System.Drawing.Point(8, 10);
+            comSort.Name = "comSort";
+            comSort.Size = new System.Drawing.Size(100, 20);
+            comSort.TabIndex = 0;
+            comSort.SelectedIndexChanged += comSort_SelectedIndexChanged;
+            // 
+            // comItem
+            // 
+            comItem.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            comItem.Location = new System.Drawing.Point(114, 10);
+            comItem.Name = "comItem";
+            comItem.Size = new System.Drawing.Size(140, 20);
+            comItem.TabIndex = 1;
+            comItem.SelectedIndexChanged += comItem_SelectedIndexChanged;
+            // 
+            // comDetail
+            // 
+            comDetail.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            comDetail.Location = new System.Drawing.Point(260, 10);
+            comDetail.Name = "comDetail";
+            comDetail.Size = new System.Drawing.Size(140, 20);
+            comDetail.TabIndex = 2;
+            // 
+            // btnAddAsset
+            // 
+            btnAddAsset.Location = new System.Drawing.Point(410, 8);
+            btnAddAsset.Name = "btnAddAsset";
+            btnAddAsset.Size = new System.Drawing.Size(75, 23);
+            btnAddAsset.TabIndex = 3;
+            btnAddAsset.Text = "添加";
+            btnAddAsset.UseVisualStyleBackColor = true;
+            btnAddAsset.Click += btnAddAsset_Click;
+            // 
+            // btnModifyAsset
+            // 
+            btnModifyAsset.Location = new System.Drawing.Point(491, 8);
+            btnModifyAsset.Name = "btnModifyAsset";
+            btnModifyAsset.Size = new System.Drawing.Size(75, 23);
+            btnModifyAsset.TabIndex = 4;
+            btnModifyAsset.Text = "修改";
+            btnModifyAsset.UseVisualStyleBackColor = true;
+            btnModifyAsset.Click += btnModifyAsset_Click;
+            // 
+            // lblTotal
+            // 
+            lblTotal.AutoSize = true;
+            lblTotal.Location = new System.Drawing.Point(580, 13);
+            lblTotal.Name = "lblTotal";
+            lblTotal.Size = new System.Drawing.Size(0, 12);
+            lblTotal.TabIndex = 5;
             // 
             // statusStrip1
             // 
@@ -118,6 +264,10 @@ namespace evrito
             Load += MainForm_Load;
             tabControl1.ResumeLayout(false);
             tabPage1.ResumeLayout(false);
+            tabPage2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)assetsDGV).EndInit();
+            panelAssets.ResumeLayout(false);
+            panelAssets.PerformLayout();
             statusStrip1.ResumeLayout(false);
             statusStrip1.PerformLayout();
             ResumeLayout(false);
@@ -133,6 +283,21 @@ namespace evrito
         private System.Windows.Forms.TabPage tabPage1;
         internal BasicInfo basicInfo;
         private System.Windows.Forms.TabPage tabPage2;
+        internal System.Windows.Forms.DataGridView assetsDGV;
+        private System.Windows.Forms.DataGridViewTextBoxColumn columnSort;
+        private System.Windows.Forms.DataGridViewTextBoxColumn columnItem;
+        private System.Windows.Forms.DataGridViewTextBoxColumn columnDetail;
+        private System.Windows.Forms.DataGridViewTextBoxColumn columnValueNow;
+        private System.Windows.Forms.DataGridViewTextBoxColumn columnDebt;
+        private System.Windows.Forms.DataGridViewTextBoxColumn columnAssets;
+        private System.Windows.Forms.DataGridViewTextBoxColumn columnMemo;
+        private System.Windows.Forms.Panel panelAssets;
+        internal System.Windows.Forms.ComboBox comSort;
+        internal System.Windows.Forms.ComboBox comItem;
+        internal System.Windows.Forms.ComboBox comDetail;
+        internal System.Windows.Forms.Button btnAddAsset;
+        internal System.Windows.Forms.Button btnModifyAsset;
+        internal System.Windows.Forms.Label lblTotal;
         private System.Windows.Forms.StatusStrip statusStrip1;
         internal System.Windows.Forms.ToolStripStatusLabel statusLabel;
     }

@@ -77,7 +77,7 @@ namespace evrito.Tests
             int second = TestDb.AddClient("乙", new DateTime(1971, 1, 1));
             foreach (int hmid in new[] { first, second })
             {
-                TestDb.Scalar("insert into selrovan_assets (hmid, assetid, valuenow) values (?, 0, 100)", hmid);
+                TestDb.AddAsset(hmid, 0, 100, 0);
                 TestDb.Scalar("insert into selrovan_mateIncome (hmid) values (?)", hmid);
                 TestDb.Scalar("insert into selrovan_mateIncomeRangeAge (hmid) values (?)", hmid);
             }

@@ -40,6 +40,13 @@ namespace evrito.Tests
             return GMM.InsertNewClientInfo(name, true, birthday.ToString(), "", "", "", "", "", "", false, true, "", "", "", "", "", "", "", "", "");
         }
 
+        // 流动性资产 / 现金 / 现金
+        public static void AddAsset(int hmid, int assetid, double valuenow, double debt)
+        {
+            Scalar("insert into selrovan_assets (hmid, assetid, sortid, itemid, detailid, valuenow, debt, [memo], valuepast, amount) values (?, ?, 0, 0, 0, ?, ?, '', 0, 0)",
+                hmid, assetid, valuenow, debt);
+        }
+
         public static MainForm OpenMainForm()
         {
             MainForm form = new MainForm();
