@@ -15,6 +15,7 @@ namespace evrito.Tests
         [Fact]
         public void SavingANewClientStaysBehindTheLicenceAndStoresTheValuesGiven()
         {
+            string mateBirthday = new DateTime(1982, 7, 8).ToString();
             using (MainForm form = TestDb.OpenMainForm())
             {
                 form.basicInfo.txtName.Text = "张三";
@@ -22,15 +23,18 @@ namespace evrito.Tests
                 form.basicInfo.btnSave.PerformClick();
                 Assert.Equal(-1, form.basicInfo.CurrentHmid);
                 Assert.Equal(0L, TestDb.Scalar("select count(*) from selrovan_basicInfo"));
+
+                // Behind the check, as btnSave_Click stores a married client.
+                form.basicInfo.CurrentHmid = GMM.InsertNewClientInfo("张三", false, new DateTime(1980, 5, 6).ToString(), "医生", "医院", "主任", "010-1", "139", "a@b.c", true, false,
+                    "李四", mateBirthday, "教师", "学校", "组长", "010-2", "138", "d@e.f", "北京");
+                Assert.Equal(new object[] { 0 }, form.treeView1.Nodes[1].Nodes.Cast<TreeNode>().Select(node => node.Tag));
+                Assert.True(form.btnAddAsset.Enabled);
             }
 
-            string mateBirthday = new DateTime(1982, 7, 8).ToString();
-            int hmid = GMM.InsertNewClientInfo("张三", false, new DateTime(1980, 5, 6).ToString(), "医生", "医院", "主任", "010-1", "139", "a@b.c", true, false,
-                "李四", mateBirthday, "教师", "学校", "组长", "010-2", "138", "d@e.f", "北京");
             string name, occupation, workingat, headship, phone, mobile, email, mate_name, mate_birthday, mate_occupation, mate_workingat, mate_headship, mate_phone, mate_mobile, mate_email, address;
             bool gender, married, offspring;
             DateTime birthday;
-            Assert.True(GMM.GetClientInfo(hmid, out name, out gender, out birthday, out occupation, out workingat, out headship, out phone, out mobile, out email,
+            Assert.True(GMM.GetClientInfo(0, out name, out gender, out birthday, out occupation, out workingat, out headship, out phone, out mobile, out email,
                 out married, out offspring, out mate_name, out mate_birthday, out mate_occupation, out mate_workingat, out mate_headship, out mate_phone, out mate_mobile, out mate_email, out address));
             Assert.Equal(new object[] { "张三", false, new DateTime(1980, 5, 6), "医生", "医院", "主任", "010-1", "139", "a@b.c", true, false, "李四", mateBirthday, "教师", "学校", "组长", "010-2", "138", "d@e.f", "北京" },
                 new object[] { name, gender, birthday, occupation, workingat, headship, phone, mobile, email, married, offspring, mate_name, mate_birthday, mate_occupation, mate_workingat, mate_headship, mate_phone, mate_mobile, mate_email, address });
