@@ -348,9 +348,21 @@ namespace evrito
                         RSACryptoServiceProvider rsaBasic = new RSACryptoServiceProvider();
                         rsaBasic.FromXmlString("<RSAKeyValue><Modulus>12urgBVmF/ix0q2VfW0H5AnkJsTJ/eoyvffuBHvtgxCj4/nHJYA5wPkjaXr/thBLw1eUz1MJH5papSoBF2IhYznRLfogOvx5PN+Uspq+0NU7eOMXxpIi71uchwjHFZfSyfNGMKeWj0vjUtvKz3zz5fkOA68Z288hq6RUjT6csEs=</Modulus><Exponent>AQAB</Exponent></RSAKeyValue>");
                         // Same licence test as the unmarried branch, on the MD5 hash of the UTF-16
-                        // bytes of the machine ID. This branch has no empty-string test and no
-                        // catch around it.
-                        if (rsaBasic.VerifyHash(md5Basic.ComputeHash(cpuByteBasic), CryptoConfig.MapNameToOID("MD5"), Convert.FromBase64String(licenseStrBasic)))//此处采用MD5加密
+                        // bytes of the machine ID. An empty machine ID or licence string, or a
+                        // signature that throws, leaves check false.
+                        bool check = false;
+                        if (!cpuIDBasic.Equals(string.Empty) && !licenseStrBasic.Equals(string.Empty))
+                        {
+                            try
+                            {
+                                check = rsaBasic.VerifyHash(md5Basic.ComputeHash(cpuByteBasic), CryptoConfig.MapNameToOID("MD5"), Convert.FromBase64String(licenseStrBasic));//此处采用MD5加密
+                            }
+                            catch
+                            {
+
+                            }
+                        }
+                        if (check)
                         {
                             // InsertNewClientInfo returns the new record's index. If the licence
                             // check fails it is not called, CurrentHmid stays -1 and the block

@@ -24,6 +24,14 @@ namespace evrito.Tests
                 Assert.Equal(-1, form.basicInfo.CurrentHmid);
                 Assert.Equal(0L, TestDb.Scalar("select count(*) from selrovan_basicInfo"));
 
+                // Married, the check refuses the same way: no exception, nothing stored.
+                TestDb.Find<CheckBox>(form.basicInfo, "checkMarried").Checked = true;
+                TestDb.Find<TextBox>(form.basicInfo, "txtName_mate").Text = "李四";
+                TestDb.Find<AdionCalendar>(form.basicInfo, "birthday_mate").SetCalendar(new DateTime(1982, 7, 8));
+                form.basicInfo.btnSave.PerformClick();
+                Assert.Equal(-1, form.basicInfo.CurrentHmid);
+                Assert.Equal(0L, TestDb.Scalar("select count(*) from selrovan_basicInfo"));
+
                 // Behind the check, as btnSave_Click stores a married client.
                 form.basicInfo.CurrentHmid = GMM.InsertNewClientInfo("张三", false, new DateTime(1980, 5, 6).ToString(), "医生", "医院", "主任", "010-1", "139", "a@b.c", true, false,
                     "李四", mateBirthday, "教师", "学校", "组长", "010-2", "138", "d@e.f", "北京");
