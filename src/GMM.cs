@@ -192,7 +192,8 @@ namespace evrito
             }
         }
 
-        private static DataTable Query(string sql, params object[] values)
+        // 查询结果；? 占位符同 Execute
+        public static DataTable Query(string sql, params object[] values)
         {
             OleDbDataAdapter adapter = new OleDbDataAdapter(sql, GDM.DBConnectionString);
             foreach (object value in values) adapter.SelectCommand.Parameters.AddWithValue("?", value);

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
 using System.Windows.Forms;
 
 namespace evrito
@@ -65,8 +64,7 @@ namespace evrito
         // 客户列表：显示姓名，Tag 为 hmid
         private void FillClients()
         {
-            DataTable clients = new DataTable();
-            new OleDbDataAdapter("select hmid, name from selrovan_basicInfo order by hmid", GDM.DBConnectionString).Fill(clients);
+            DataTable clients = GMM.Query("select hmid, name from selrovan_basicInfo order by hmid");
             nodeClients.Nodes.Clear();
             foreach (DataRow row in clients.Rows)
             {
@@ -78,10 +76,7 @@ namespace evrito
         // 当前客户的资产；没有当前客户时不能添加和修改
         private void FillAssets()
         {
-            DataTable assets = new DataTable();
-            OleDbDataAdapter adapter = new OleDbDataAdapter("select assetid, sortid, itemid, detailid, valuepast, valuenow, debt, amount, [memo] from selrovan_assets where hmid = ? order by assetid", GDM.DBConnectionString);
-            adapter.SelectCommand.Parameters.AddWithValue("hmid", currentHmid);
-            adapter.Fill(assets);
+            DataTable assets = GMM.Query("select assetid, sortid, itemid, detailid, valuepast, valuenow, debt, amount, [memo] from selrovan_assets where hmid = ? order by assetid", currentHmid);
             assetsTable.Rows.Clear();
             foreach (DataRow row in assets.Rows)
             {
