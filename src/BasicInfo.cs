@@ -170,7 +170,8 @@ namespace evrito
                 // in form order, and the sender decides which field that is.
                 if (txtTemp == txtName)
                 {
-                    comGender.SelectedIndex = 0;
+                    // Only an unset gender takes the first item; a chosen or stored one stays.
+                    if (comGender.SelectedIndex < 0) comGender.SelectedIndex = 0;
                     comGender.Focus();
                 }
                 else if (txtTemp == txtOccupation)
@@ -397,6 +398,7 @@ namespace evrito
                             groupBoxClient.Enabled = false;
                             groupBoxClientMate.Enabled = false;
                             btnSave.Enabled = false;
+                            if (setClientNameToStatusLabel != null) setClientNameToStatusLabel(txtName.Text.Trim());
                         }
                     }
                 }
@@ -462,6 +464,7 @@ namespace evrito
                             // 禁用修改窗口
                             groupBoxClient.Enabled = false;
                             btnSave.Enabled = false;
+                            if (setClientNameToStatusLabel != null) setClientNameToStatusLabel(txtName.Text.Trim());
                             // 删除原信息
                             string sqlStr = " delete from selrovan_mateIncome where hmid = " + currentHmid + 
                                ";  delete from selrovan_mateIncomeRangeAge where hmid = " + currentHmid;

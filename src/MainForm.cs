@@ -50,9 +50,11 @@ namespace evrito
             tabControl1.SelectedIndex = page;
         }
 
+        // 修改保存后，客户列表中的姓名随之更新
         private void SetClientNameToStatusLabel(string clientName)
         {
             statusLabel.Text = clientName;
+            if (treeView1.SelectedNode.Parent == nodeClients) treeView1.SelectedNode.Text = clientName;
         }
 
         private void SelectDisplayClientsNode()

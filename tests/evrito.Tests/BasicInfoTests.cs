@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -66,18 +67,23 @@ namespace evrito.Tests
         [Fact]
         public void ModifyThenSaveUpdatesTheClientAndClearsAnUnmarriedMatesIncome()
         {
-            int hmid = TestDb.AddClient("赵六", new DateTime(1975, 1, 2));
+            int hmid = TestDb.AddClient("赵六", new DateTime(1975, 1, 2), false);
             TestDb.Scalar("insert into selrovan_mateIncome (hmid) values (?)", hmid);
             TestDb.Scalar("insert into selrovan_mateIncomeRangeAge (hmid) values (?)", hmid);
             using (MainForm form = TestDb.OpenMainForm())
             {
                 form.treeView1.SelectedNode = form.treeView1.Nodes[1].Nodes[0];
                 TestDb.Find<Button>(form.basicInfo, "btnModify").PerformClick();
+                form.basicInfo.txtName.Text = "赵七";
+                // Enter in 姓名 moves on to 性别 and leaves the stored 女 as it is.
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.basicInfo.txtName, new object[] { new KeyPressEventArgs('\r') });
                 TestDb.Find<TextBox>(form.basicInfo, "txtOccupation").Text = "律师";
                 form.basicInfo.btnSave.PerformClick();
                 Assert.False(form.basicInfo.btnSave.Enabled);
+                Assert.Equal("赵七", form.treeView1.Nodes[1].Nodes[0].Text);
+                Assert.Equal("赵七", form.statusLabel.Text);
             }
-            Assert.Equal("律师", TestDb.Scalar("select occupation from selrovan_basicInfo where hmid = ?", hmid));
+            Assert.Equal(1L, TestDb.Scalar("select count(*) from selrovan_basicInfo where hmid = ? and name = '赵七' and gender = 0 and occupation = '律师'", hmid));
             Assert.Equal(0L, TestDb.Scalar("select count(*) from selrovan_mateIncome where hmid = ?", hmid));
             Assert.Equal(0L, TestDb.Scalar("select count(*) from selrovan_mateIncomeRangeAge where hmid = ?", hmid));
         }

@@ -35,9 +35,9 @@ namespace evrito.Tests
             }
         }
 
-        public static int AddClient(string name, DateTime birthday)
+        public static int AddClient(string name, DateTime birthday, bool gender = true)
         {
-            return GMM.InsertNewClientInfo(name, true, birthday.ToString(), "", "", "", "", "", "", false, true, "", "", "", "", "", "", "", "", "");
+            return GMM.InsertNewClientInfo(name, gender, birthday.ToString(), "", "", "", "", "", "", false, true, "", "", "", "", "", "", "", "", "");
         }
 
         // 流动性资产 / 现金 / 现金
