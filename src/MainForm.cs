@@ -40,8 +40,12 @@ namespace evrito
         private void SetCurrentHmid(int hmid)
         {
             currentHmid = hmid;
-            // 新客户保存后加入客户列表
-            if (hmid >= 0 && treeView1.SelectedNode == nodeNewClient) FillClients();
+            // 新客户保存后加入客户列表并选中，新建客户可再次点选
+            if (hmid >= 0 && treeView1.SelectedNode == nodeNewClient)
+            {
+                FillClients();
+                treeView1.SelectedNode = nodeClients.LastNode;
+            }
             FillAssets();
         }
 

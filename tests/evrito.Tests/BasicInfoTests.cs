@@ -38,6 +38,10 @@ namespace evrito.Tests
                     "李四", mateBirthday, "教师", "学校", "组长", "010-2", "138", "d@e.f", "北京");
                 Assert.Equal(new object[] { 0 }, form.treeView1.Nodes[1].Nodes.Cast<TreeNode>().Select(node => node.Tag));
                 Assert.True(form.btnAddAsset.Enabled);
+
+                // 新建客户 opens an empty form again.
+                form.treeView1.SelectedNode = form.treeView1.Nodes[0];
+                Assert.Equal("", form.basicInfo.txtName.Text);
             }
 
             string name, occupation, workingat, headship, phone, mobile, email, mate_name, mate_birthday, mate_occupation, mate_workingat, mate_headship, mate_phone, mate_mobile, mate_email, address;
