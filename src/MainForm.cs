@@ -54,7 +54,7 @@ namespace evrito
             tabControl1.SelectedIndex = page;
         }
 
-        // 修改保存后，客户列表中的姓名随之更新
+        // 状态栏显示客户姓名；修改保存后客户列表中的姓名随之更新
         private void SetClientNameToStatusLabel(string clientName)
         {
             statusLabel.Text = clientName;
