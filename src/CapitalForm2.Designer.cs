@@ -107,7 +107,7 @@ namespace evrito
             btnClose.TabIndex = 11;
             btnClose.Text = "退出";
             btnClose.UseVisualStyleBackColor = true;
-            btnClose.Click += button2_Click;
+            btnClose.Click += btnClose_Click;
             // 
             // label1
             // 

@@ -61,7 +61,7 @@ namespace evrito
             groupBox1.Text = "修改";
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
         }
