@@ -79,9 +79,9 @@ namespace evrito
         private void textBoxYear_KeyDown(object sender, KeyEventArgs e)
         {
             e.SuppressKeyPress = GMM.IsSuppressedKey(e.KeyValue);
-            // Runs after the shared check, so it can only add suppression; key 48 is '0', which
-            // keeps "000" from becoming "0000".
-            if (textBoxYear.Text == "000" && e.KeyValue == 48)
+            // Runs after the shared check, so it can only add suppression; it keeps "000" from
+            // becoming "0000".
+            if (textBoxYear.Text == "000" && e.KeyValue == (int)Keys.D0)
                 e.SuppressKeyPress = true;
         }
 
@@ -89,7 +89,7 @@ namespace evrito
         private void textBoxMonth_KeyDown(object sender, KeyEventArgs e)
         {
             e.SuppressKeyPress = GMM.IsSuppressedKey(e.KeyValue);
-            if (textBoxMonth.Text == "0" && e.KeyValue == 48)
+            if (textBoxMonth.Text == "0" && e.KeyValue == (int)Keys.D0)
                 e.SuppressKeyPress = true;
         }
 
@@ -97,7 +97,7 @@ namespace evrito
         private void textBoxDay_KeyDown(object sender, KeyEventArgs e)
         {
             e.SuppressKeyPress = GMM.IsSuppressedKey(e.KeyValue);
-            if (textBoxDay.Text == "0" && e.KeyValue == 48)
+            if (textBoxDay.Text == "0" && e.KeyValue == (int)Keys.D0)
                 e.SuppressKeyPress = true;
         }
 
@@ -116,9 +116,9 @@ namespace evrito
             }
 
             //回车时跳转到月
-            else if (e.KeyValue == 13)
+            else if (e.KeyValue == (int)Keys.Enter)
             {
-                // Key 13 is Enter, which moves on even before the year is complete.
+                // Enter moves on even before the year is complete.
                 this.textBoxMonth.Focus();
             }
         }
@@ -136,7 +136,7 @@ namespace evrito
                 this.textBoxDay.Focus();
 
             }
-            else if (e.KeyValue == 13)
+            else if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBoxDay.Focus();
             }

@@ -114,7 +114,7 @@ namespace evrito
             {
                 txtOccupation.Focus();
             }
-            else if (e.KeyValue == 13)
+            else if (e.KeyValue == (int)Keys.Enter)
             {
                 txtOccupation.Focus();
             }
@@ -135,7 +135,7 @@ namespace evrito
             {
                 txtOccupation_mate.Focus();
             }
-            else if (e.KeyValue == 13)
+            else if (e.KeyValue == (int)Keys.Enter)
             {
                 txtOccupation_mate.Focus();
             }
