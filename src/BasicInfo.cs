@@ -266,14 +266,9 @@ namespace evrito
         // 保存客户信息
         private void btnSave_Click(object sender, EventArgs e)
         {
-            int gender;
             // Gender index 0 is stored as true. BasicInfoLoad maps true back to index 0, so the
             // two mappings must change together.
-            if (comGender.SelectedIndex == 0)
-                gender = 0;
-            else
-                gender = 1;
-            bool genderB = (gender == 0);
+            bool gender = comGender.SelectedIndex == 0;
             //// 客户
             bool name_checked;
             bool birthday_checked;
@@ -339,7 +334,7 @@ namespace evrito
                 #endregion
 
                 // When married, the client's and the spouse's name and birthday are all required.
-                if (name_checked && birthday_checked != false && name_mate_checked != false && birthday_mate_checked)
+                if (name_checked && birthday_checked && name_mate_checked && birthday_mate_checked)
                 {
                     if (CurrentHmid < 0) //  插入新客户
                     {
@@ -368,7 +363,7 @@ namespace evrito
                             // InsertNewClientInfo returns the new record's index. If the licence
                             // check fails it is not called, CurrentHmid stays -1 and the block
                             // below does nothing.
-                            CurrentHmid = GMM.InsertNewClientInfo(txtName.Text.Trim(), genderB, birthday_temp.ToString(), txtOccupation.Text.Trim(), txtWorkingat.Text.Trim(), txtHeadship.Text.Trim(), txtPhone.Text.Trim(), txtMobile.Text.Trim(), txtEMail.Text.Trim(), checkMarried.Checked, checkOffspring.Checked, txtName_mate.Text.Trim(), birthday_mate_temp.ToString(), txtOccupation_mate.Text.Trim(), txtWorkingat_mate.Text.Trim(), txtHeadship_mate.Text.Trim(), txtPhone_mate.Text.Trim(), txtMobile_mate.Text.Trim(), txtEMail_mate.Text.Trim(), txtAddress.Text.Trim());
+                            CurrentHmid = GMM.InsertNewClientInfo(txtName.Text.Trim(), gender, birthday_temp.ToString(), txtOccupation.Text.Trim(), txtWorkingat.Text.Trim(), txtHeadship.Text.Trim(), txtPhone.Text.Trim(), txtMobile.Text.Trim(), txtEMail.Text.Trim(), checkMarried.Checked, checkOffspring.Checked, txtName_mate.Text.Trim(), birthday_mate_temp.ToString(), txtOccupation_mate.Text.Trim(), txtWorkingat_mate.Text.Trim(), txtHeadship_mate.Text.Trim(), txtPhone_mate.Text.Trim(), txtMobile_mate.Text.Trim(), txtEMail_mate.Text.Trim(), txtAddress.Text.Trim());
                         }
                         #endregion
                         #region license current
@@ -392,7 +387,7 @@ namespace evrito
                     else // 更新客户信息
                     {
 
-                        if (GMM.UpdateClientInfo(currentHmid, txtName.Text.Trim(), genderB, birthday_temp.ToString(), txtOccupation.Text.Trim(), txtWorkingat.Text.Trim(), txtHeadship.Text.Trim(), txtPhone.Text.Trim(), txtMobile.Text.Trim(), txtEMail.Text.Trim(), checkMarried.Checked, checkOffspring.Checked, txtName_mate.Text.Trim(), birthday_mate_temp.ToString(), txtOccupation_mate.Text.Trim(), txtWorkingat_mate.Text.Trim(), txtHeadship_mate.Text.Trim(), txtPhone_mate.Text.Trim(), txtMobile_mate.Text.Trim(), txtEMail_mate.Text.Trim(), txtAddress.Text.Trim()))
+                        if (GMM.UpdateClientInfo(currentHmid, txtName.Text.Trim(), gender, birthday_temp.ToString(), txtOccupation.Text.Trim(), txtWorkingat.Text.Trim(), txtHeadship.Text.Trim(), txtPhone.Text.Trim(), txtMobile.Text.Trim(), txtEMail.Text.Trim(), checkMarried.Checked, checkOffspring.Checked, txtName_mate.Text.Trim(), birthday_mate_temp.ToString(), txtOccupation_mate.Text.Trim(), txtWorkingat_mate.Text.Trim(), txtHeadship_mate.Text.Trim(), txtPhone_mate.Text.Trim(), txtMobile_mate.Text.Trim(), txtEMail_mate.Text.Trim(), txtAddress.Text.Trim()))
                         {
                             // 禁用修改窗口
                             groupBoxClient.Enabled = false;
@@ -438,7 +433,7 @@ namespace evrito
                         {
                             // The client is unmarried, so empty strings go in place of all spouse
                             // fields.
-                            CurrentHmid = GMM.InsertNewClientInfo(txtName.Text.Trim(), genderB, birthday_temp.ToString(), txtOccupation.Text.Trim(), txtWorkingat.Text.Trim(), txtHeadship.Text.Trim(), txtPhone.Text.Trim(), txtMobile.Text.Trim(), txtEMail.Text.Trim(), checkMarried.Checked, checkOffspring.Checked, "", "", "", "", "", "", "", "", txtAddress.Text.Trim());
+                            CurrentHmid = GMM.InsertNewClientInfo(txtName.Text.Trim(), gender, birthday_temp.ToString(), txtOccupation.Text.Trim(), txtWorkingat.Text.Trim(), txtHeadship.Text.Trim(), txtPhone.Text.Trim(), txtMobile.Text.Trim(), txtEMail.Text.Trim(), checkMarried.Checked, checkOffspring.Checked, "", "", "", "", "", "", "", "", txtAddress.Text.Trim());
                         }
                         #endregion
                         #region license current
@@ -459,7 +454,7 @@ namespace evrito
                     else
                     {
                         #region update
-                        if (GMM.UpdateClientInfo(currentHmid, txtName.Text.Trim(), genderB, birthday_temp.ToString(), txtOccupation.Text.Trim(), txtWorkingat.Text.Trim(), txtHeadship.Text.Trim(), txtPhone.Text.Trim(), txtMobile.Text.Trim(), txtEMail.Text.Trim(), checkMarried.Checked, checkOffspring.Checked, "", "", "", "", "", "", "", "", txtAddress.Text.Trim()))
+                        if (GMM.UpdateClientInfo(currentHmid, txtName.Text.Trim(), gender, birthday_temp.ToString(), txtOccupation.Text.Trim(), txtWorkingat.Text.Trim(), txtHeadship.Text.Trim(), txtPhone.Text.Trim(), txtMobile.Text.Trim(), txtEMail.Text.Trim(), checkMarried.Checked, checkOffspring.Checked, "", "", "", "", "", "", "", "", txtAddress.Text.Trim()))
                         {
                             // 禁用修改窗口
                             groupBoxClient.Enabled = false;
